@@ -1,0 +1,33 @@
+using UnityEngine;
+using UnityScript.Lang;
+[System.Serializable]
+public class Teaser : MonoBehaviour
+{
+    public float time;
+
+    public Teaser()
+    {
+        this.time = 2;
+    }
+
+    public virtual void Start()
+    {
+        // -1 is SleepTimeout.NeverSleep, which keeps the screen on for the whole session.
+        Screen.sleepTimeout = -1;
+    }
+
+    public virtual void Update()
+    {
+        this.gameObject.transform.Rotate(((float)0), ((float)0), ((float)-3));
+        this.time -= Time.deltaTime;
+        // After about two seconds this loads scene index 1 in build order.
+        if ((this.time <= 0))
+        {
+            Application.LoadLevel(1);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
