@@ -45,6 +45,31 @@ public class GameAI : MonoBehaviour
         this.Sads = true;
     }
 
+    public virtual void Update()
+    {
+        // A touch while the round runs scores the point inside the ring, or ends the round when
+        // there is none; the best score is kept only when beaten.
+        if ((Input.GetMouseButtonDown(0) && GameAI.game))
+        {
+            if (!RuntimeServices.EqualityOperator(GameAI.T, null))
+            {
+                Global.Score++;
+                Object.Destroy(GameAI.T);
+                GameAI.T = null;
+                Object.Instantiate(this.Point);
+            }
+            else
+            {
+                GameAI.game = false;
+                if ((Global.Score > Global.HiScore))
+                {
+                    Global.HiScore = Global.Score;
+                    this.savestuff();
+                }
+            }
+        }
+    }
+
     public virtual void OnTriggerEnter2D(Collider2D other)
     {
         // Only objects tagged "Point" are tracked, but any exit clears T whichever collider left.

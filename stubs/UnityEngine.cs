@@ -190,6 +190,11 @@ namespace UnityEngine
         {
             return Input.key == code;
         }
+
+        public static bool GetMouseButtonDown(int button)
+        {
+            return Input.touch && (button == 0);
+        }
     }
 
     public enum RuntimePlatform { Android }
