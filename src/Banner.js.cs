@@ -6,6 +6,8 @@ public class Banner : MonoBehaviour
 {
     public float time;
     public bool one;
+    [System.NonSerialized]
+    public static Banner instance;
 
     public Banner()
     {
@@ -62,8 +64,17 @@ public class Banner : MonoBehaviour
 
     public virtual void Awake()
     {
-        // Persists across scenes, so the timer and the one flag are not reset.
-        Object.DontDestroyOnLoad(this.transform.gameObject);
+        // Persists across scenes, so the timer and the one flag are not reset; the copy that a reload
+        // of its scene makes is destroyed, so only one banner timer runs.
+        if (!RuntimeServices.EqualityOperator(Banner.instance, null))
+        {
+            Object.Destroy(this.transform.gameObject);
+        }
+        else
+        {
+            Banner.instance = this;
+            Object.DontDestroyOnLoad(this.transform.gameObject);
+        }
     }
 
     public virtual void Main()

@@ -17,7 +17,7 @@ public class Music : MonoBehaviour
     public virtual void Start()
     {
         // The static flag survives scene loads: only the first instance plays, and later instances
-        // stop their own audio.
+        // stop their own audio and are destroyed.
         if ((Music.A == false))
         {
             this.audio.Play();
@@ -26,6 +26,7 @@ public class Music : MonoBehaviour
         else
         {
             this.audio.Stop();
+            Object.Destroy(this.transform.gameObject);
         }
     }
 

@@ -15,7 +15,9 @@ public class Volume : MonoBehaviour
 
     public virtual void Start()
     {
-        // first is 1 only on the first load in a session; that run forces sound on and saves it.
+        // first is kept in prefs and stays 1 until the sound is first toggled: such a load forces sound
+        // on, which is then also the saved volume, and saves it; later loads load the saved volume.
+        Volume.first = PlayerPrefs.GetInt("first", 1);
         if ((Volume.first == 1))
         {
             AudioListener.volume = 1f;
@@ -24,7 +26,7 @@ public class Volume : MonoBehaviour
         }
         else
         {
-            if ((Volume.first == 1))
+            if ((Volume.first == 0))
             {
                 this.loadstuff();
             }

@@ -30,6 +30,7 @@ namespace UnityEngine
         public static void Destroy(Object obj)
         {
             Engine.scene.Remove((GameObject)obj);
+            Engine.kept.Remove((GameObject)obj);
         }
 
         public static void DontDestroyOnLoad(Object target)
@@ -276,6 +277,11 @@ namespace UnityEngine
         public static int GetInt(string key)
         {
             return (int)PlayerPrefs.GetFloat(key);
+        }
+
+        public static int GetInt(string key, int defaultValue)
+        {
+            return PlayerPrefs.Read().ContainsKey(key) ? PlayerPrefs.GetInt(key) : defaultValue;
         }
 
         public static void SetFloat(string key, float value)

@@ -24,6 +24,7 @@ public class GameTests
         GUIPromo.isPromo = 0;
         GUIPromo.vis = false;
         StartRevMob.revmob = null;
+        Banner.instance = null;
     }
 
     // How many times a line was printed.
@@ -130,6 +131,14 @@ public class GameTests
         Assert.Equal(0, PlayerPrefs.GetInt("volume"));
         Assert.Contains("Sound[on]", this.Play("tap Sound"));
         Assert.Equal(1, PlayerPrefs.GetInt("volume"));
+        this.Play("tap Sound");
+        // A new session keeps the saved mute.
+        Volume.first = 1;
+        AudioListener.volume = 1;
+        Program.Start();
+        Assert.Contains("Sound[off]", this.Play("wait 2.5"));
+        Assert.Equal(0, PlayerPrefs.GetInt("volume"));
+        this.Play("tap Sound");
         AudioListener.volume = 0.5f;
         Assert.Contains("Sound[on]", this.Play("tap Sound"));
         Assert.Equal(0.5f, AudioListener.volume);
@@ -143,7 +152,7 @@ public class GameTests
         this.Play("wait 2.5");
         Assert.Equal(1, this.Said("Music plays"));
         string menu = this.Play("tap Play", "key Escape", "wait 0.1");
-        Assert.Equal(2, menu.Split(' ').Count(name => (name == "Music")));
+        Assert.Equal(1, menu.Split(' ').Count(name => (name == "Music")));
         Assert.Equal(1, this.Said("Music plays"));
         Assert.Equal(1, this.Said("Music stops"));
     }
@@ -173,12 +182,17 @@ public class GameTests
         Assert.Equal(0, this.Said(banner));
         File.WriteAllText("PlayerPrefs.txt", "ads=1\n");
         StartRevMob.revmob = null;
+        Banner.instance = null;
         this.output.GetStringBuilder().Clear();
         Program.Start();
         this.Play("wait 0.1");
         Assert.Equal(1, this.Said("RevMob session ANDROID_APP_ID on Android"));
         Assert.Equal(1, this.Said(banner));
         this.Play("wait 31");
+        Assert.Equal(2, this.Said(banner));
+        // Reloading its level makes no second banner.
+        Application.LoadLevel(0);
+        this.Play("wait 0.1");
         Assert.Equal(2, this.Said(banner));
     }
 }
