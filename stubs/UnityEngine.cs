@@ -242,7 +242,7 @@ namespace UnityEngine
     }
 
     // Values are kept across runs, as on a device, in PlayerPrefs.txt in the working folder, one
-    // key=value a line; a key never saved reads 0.
+    // key=value a line; a key never saved reads its default, 0 unless given.
     public static class PlayerPrefs
     {
         private const string file = "PlayerPrefs.txt";
@@ -268,20 +268,15 @@ namespace UnityEngine
             File.WriteAllLines(PlayerPrefs.file, values.Select(pair => pair.Key + "=" + pair.Value));
         }
 
-        public static float GetFloat(string key)
+        public static float GetFloat(string key, float defaultValue = 0)
         {
             string value;
-            return PlayerPrefs.Read().TryGetValue(key, out value) ? float.Parse(value, CultureInfo.InvariantCulture) : 0;
+            return PlayerPrefs.Read().TryGetValue(key, out value) ? float.Parse(value, CultureInfo.InvariantCulture) : defaultValue;
         }
 
-        public static int GetInt(string key)
+        public static int GetInt(string key, int defaultValue = 0)
         {
-            return (int)PlayerPrefs.GetFloat(key);
-        }
-
-        public static int GetInt(string key, int defaultValue)
-        {
-            return PlayerPrefs.Read().ContainsKey(key) ? PlayerPrefs.GetInt(key) : defaultValue;
+            return (int)PlayerPrefs.GetFloat(key, defaultValue);
         }
 
         public static void SetFloat(string key, float value)
