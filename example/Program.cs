@@ -125,7 +125,7 @@ public static class Program
             new GameObject("PromoOK", promo.cam2).AddComponent<GUIPromo>();
             GameObject unlocked = new GameObject("Unlocked");
             unlocked.SetActive(false);
-            new GameObject("Unlock").AddComponent<b>().gg = unlocked;
+            new GameObject("Unlock").AddComponent<PromoUnlock>().gg = unlocked;
             GameObject best = new GameObject("BestText");
             best.AddComponent<TextMesh>();
             new GameObject("Best").AddComponent<HiScore>().f = best;

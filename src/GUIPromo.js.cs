@@ -47,7 +47,7 @@ public class GUIPromo : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        // The text field is drawn only while vis is true; Promo sets it and b clears it on start.
+        // The text field is drawn only while vis is true; Promo sets it and PromoUnlock clears it on start.
         bool shown = true;
         if ((GUIPromo.vis == shown))
         {
@@ -57,7 +57,7 @@ public class GUIPromo : MonoBehaviour
 
     public virtual void savestuff()
     {
-        // Saved as a float; b reads it back with GetFloat and casts it to int.
+        // Saved as a float; PromoUnlock reads it back with GetFloat and casts it to int.
         PlayerPrefs.SetFloat("isPromo", ((float)GUIPromo.isPromo));
     }
 

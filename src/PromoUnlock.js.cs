@@ -2,11 +2,11 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 [System.Serializable]
-public class b : MonoBehaviour
+public class PromoUnlock : MonoBehaviour
 {
     public GameObject gg;
 
-    public b()
+    public PromoUnlock()
     {
     }
 
