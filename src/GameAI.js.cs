@@ -13,7 +13,7 @@ public class GameAI : MonoBehaviour
     public GameObject Zone5;
     public bool change;
     [System.NonSerialized]
-    public static GameObject T;
+    public static GameObject pointInRing;
     public int _ads = 1;
     public bool a = true;
     public bool Sads = true;
@@ -39,7 +39,7 @@ public class GameAI : MonoBehaviour
         this.change = false;
         // Static state survives scene reloads, so each new round clears the tracked point and
         // marks the game as running.
-        GameAI.T = null;
+        GameAI.pointInRing = null;
         GameAI.game = true;
         this.a = true;
         this.Sads = true;
@@ -51,11 +51,11 @@ public class GameAI : MonoBehaviour
         // there is none; the best score is kept only when beaten.
         if ((Input.GetMouseButtonDown(0) && GameAI.game))
         {
-            if (!RuntimeServices.EqualityOperator(GameAI.T, null))
+            if (!RuntimeServices.EqualityOperator(GameAI.pointInRing, null))
             {
                 Global.Score++;
-                Object.Destroy(GameAI.T);
-                GameAI.T = null;
+                Object.Destroy(GameAI.pointInRing);
+                GameAI.pointInRing = null;
                 Object.Instantiate(this.Point);
             }
             else
@@ -72,16 +72,16 @@ public class GameAI : MonoBehaviour
 
     public virtual void OnTriggerEnter2D(Collider2D other)
     {
-        // Only objects tagged "Point" are tracked, but any exit clears T whichever collider left.
+        // Only objects tagged "Point" are tracked, but any exit clears pointInRing whichever collider left.
         if (other.gameObject.tag == "Point")
         {
-            GameAI.T = other.gameObject;
+            GameAI.pointInRing = other.gameObject;
         }
     }
 
     public virtual void OnTriggerExit2D(Collider2D other)
     {
-        GameAI.T = null;
+        GameAI.pointInRing = null;
     }
 
     public virtual void savestuff()

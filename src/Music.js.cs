@@ -4,7 +4,7 @@ using UnityScript.Lang;
 public class Music : MonoBehaviour
 {
     [System.NonSerialized]
-    public static bool A;
+    public static bool playing;
 
     public Music()
     {
@@ -18,10 +18,10 @@ public class Music : MonoBehaviour
     {
         // The static flag survives scene loads: only the first instance plays, and later instances
         // stop their own audio and are destroyed.
-        if ((Music.A == false))
+        if ((Music.playing == false))
         {
             this.audio.Play();
-            Music.A = true;
+            Music.playing = true;
         }
         else
         {

@@ -17,8 +17,8 @@ public class GameTests
         Screen.sleepTimeout = 0;
         Global.Score = 0;
         Global.HiScore = 0;
-        GameAI.T = null;
-        Music.A = false;
+        GameAI.pointInRing = null;
+        Music.playing = false;
         Volume.first = 1;
         AudioListener.volume = 1;
         GUIPromo.isPromo = 0;
