@@ -21,7 +21,6 @@ public class Banner : MonoBehaviour
 
     public virtual void Update()
     {
-        bool pending = true;
         if ((GameAI.ads == 1))
         {
             if ((Application.platform == RuntimePlatform.Android))
@@ -31,7 +30,7 @@ public class Banner : MonoBehaviour
                 {
                     // one shows the first banner as soon as RevMob is ready, without waiting for
                     // the timer.
-                    if ((this.one == pending))
+                    if (this.one)
                     {
                         // The banner is a fifteenth of the screen high, at the bottom: on a 1920
                         // px screen, 128 px tall at y 1792.
@@ -52,7 +51,7 @@ public class Banner : MonoBehaviour
                     }
                 }
                 // Time is counted only while ads is 1 on Android.
-                this.time += (1 * Time.deltaTime);
+                this.time += Time.deltaTime;
             }
         }
     }

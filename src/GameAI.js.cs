@@ -88,7 +88,7 @@ public class GameAI : MonoBehaviour
     {
         // The best score is stored as a float under "Score", and loadstuff truncates it back to an
         // int.
-        PlayerPrefs.SetFloat("Score", (float)Global.HiScore);
+        PlayerPrefs.SetFloat("Score", Global.HiScore);
     }
 
     public virtual void loadstuff()

@@ -19,30 +19,29 @@ public class Lose : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool running = true;
-        if ((GameAI.game == running))
+        if (GameAI.game)
         {
             {
                 // Enumerating a Transform yields only its direct children, so grandchildren follow
                 // their parent's active state.
-                System.Collections.IEnumerator children = UnityRuntimeServices.GetEnumerator(((object)(this.transform)));
+                System.Collections.IEnumerator children = UnityRuntimeServices.GetEnumerator(this.transform);
                 while (children.MoveNext())
                 {
                     Transform child = ((Transform)(RuntimeServices.Coerce(children.Current, typeof(Transform))));
                     child.gameObject.SetActive(false);
-                    UnityRuntimeServices.Update(children, ((object)(child)));
+                    UnityRuntimeServices.Update(children, child);
                 }
             }
         }
         if (!GameAI.game)
         {
             {
-                System.Collections.IEnumerator children = UnityRuntimeServices.GetEnumerator(((object)(this.transform)));
+                System.Collections.IEnumerator children = UnityRuntimeServices.GetEnumerator(this.transform);
                 while (children.MoveNext())
                 {
                     Transform child = ((Transform)(RuntimeServices.Coerce(children.Current, typeof(Transform))));
                     child.gameObject.SetActive(true);
-                    UnityRuntimeServices.Update(children, ((object)(child)));
+                    UnityRuntimeServices.Update(children, child);
                 }
             }
         }

@@ -15,7 +15,7 @@ public class Point : MonoBehaviour
     {
         // A random angle from 0 to 360 degrees about Z, set once when the point spawns.
         this.rotation = Random.Range(0f, 360f);
-        this.gameObject.transform.localRotation = Quaternion.Euler(((float)0), ((float)0), this.rotation);
+        this.gameObject.transform.localRotation = Quaternion.Euler(0, 0, this.rotation);
     }
 
     public virtual void Update()

@@ -18,7 +18,7 @@ public class Teaser : MonoBehaviour
 
     public virtual void Update()
     {
-        this.gameObject.transform.Rotate(((float)0), ((float)0), ((float)-3));
+        this.gameObject.transform.Rotate(0, 0, -3);
         this.time -= Time.deltaTime;
         // After about two seconds this loads scene index 1 in build order.
         if ((this.time <= 0))

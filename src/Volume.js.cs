@@ -69,7 +69,7 @@ public class Volume : MonoBehaviour
 
     public virtual void loadstuff()
     {
-        AudioListener.volume = ((float)PlayerPrefs.GetInt("volume"));
+        AudioListener.volume = PlayerPrefs.GetInt("volume");
     }
 
     public virtual void savestuff()
