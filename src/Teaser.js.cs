@@ -12,8 +12,8 @@ public class Teaser : MonoBehaviour
 
     public virtual void Start()
     {
-        // -1 is SleepTimeout.NeverSleep, which keeps the screen on for the whole session.
-        Screen.sleepTimeout = -1;
+        // Keeps the screen on for the whole session.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
     }
 
     public virtual void Update()

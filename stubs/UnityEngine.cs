@@ -236,6 +236,11 @@ namespace UnityEngine
         public static int height => 1920;
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
     public static class Time
     {
         public static float deltaTime = 1f / 60;

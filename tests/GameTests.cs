@@ -48,7 +48,7 @@ public class GameTests
     {
         Program.Start();
         Assert.StartsWith("Teaser:", this.Play("wait 1.9"));
-        Assert.Equal(-1, Screen.sleepTimeout);
+        Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
         Assert.StartsWith("Menu:", this.Play("wait 0.2"));
     }
 
