@@ -19,7 +19,6 @@ public class GameTests
         Global.HiScore = 0;
         GameAI.pointInRing = null;
         Music.playing = false;
-        Volume.first = 1;
         AudioListener.volume = 1;
         GUIPromo.isPromo = 0;
         GUIPromo.vis = false;
@@ -133,7 +132,6 @@ public class GameTests
         Assert.Equal(1, PlayerPrefs.GetInt("volume"));
         this.Play("tap Sound");
         // A new session keeps the saved mute.
-        Volume.first = 1;
         AudioListener.volume = 1;
         Program.Start();
         Assert.Contains("Sound[off]", this.Play("wait 2.5"));
